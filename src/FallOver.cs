@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+public class FallOver : MonoBehaviour
+{
+public GameObject Player;
+    void OnTriggerEnter(Collider data)
+    {
+        // Matches by exact GameObject name, so renaming the ball in the scene disables this
+        // trigger.
+        if (data.gameObject.name == "ball")
+        {
+            SceneManager.LoadScene("gameOver");
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+public class FinishLine2 : MonoBehaviour
+{
+   void OnTriggerEnter(Collider data)
+    {
+        if (data.gameObject.name == "ball")
+        {
+            // Level two finish line; loads "lvl3" when the object named "ball" enters.
+            SceneManager.LoadScene("lvl3");   
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class obstacle : MonoBehaviour
+{
+    void OnTriggerEnter(Collider data)
+    {
+    if (data.gameObject.name == "ball")
+        {
+            // Any obstacle touched by "ball" ends the run immediately.
+            SceneManager.LoadScene("gameOver");
+        }
+    }
+}
