@@ -3,11 +3,11 @@ using UnityEngine.SceneManagement;
 public class FallOver : MonoBehaviour
 {
 public GameObject Player;
-    void OnTriggerEnter(Collider data)
+    void OnTriggerEnter(Collider other)
     {
         // Matches by exact GameObject name, so renaming the ball in the scene disables this
         // trigger.
-        if (data.gameObject.name == "ball")
+        if (other.gameObject.name == "ball")
         {
             SceneManager.LoadScene("gameOver");
         }

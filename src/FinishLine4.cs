@@ -3,9 +3,9 @@ using UnityEngine.SceneManagement;
 
 public class FinishLine4 : MonoBehaviour
 {
-   void OnTriggerEnter(Collider data)
+   void OnTriggerEnter(Collider other)
     {
-        if (data.gameObject.name == "ball")
+        if (other.gameObject.name == "ball")
         {
             // The last level ends in "gameComplete" rather than another level scene.
             SceneManager.LoadScene("gameComplete");   

@@ -3,9 +3,9 @@ using UnityEngine.SceneManagement;
 
 public class obstacle : MonoBehaviour
 {
-    void OnTriggerEnter(Collider data)
+    void OnTriggerEnter(Collider other)
     {
-    if (data.gameObject.name == "ball")
+    if (other.gameObject.name == "ball")
         {
             // Any obstacle touched by "ball" ends the run immediately.
             SceneManager.LoadScene("gameOver");
