@@ -5,7 +5,7 @@ public class score : MonoBehaviour
 {
     public GameObject Player;
     Vector3 startPos;   
-    Vector3 scoreBoard;
+    Vector3 distance;
     public TextMeshProUGUI scoreText;
 
     public static string final;
@@ -18,9 +18,9 @@ public class score : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        scoreBoard = Player.transform.position - startPos;
+        distance = Player.transform.position - startPos;
         // Only forward z distance counts; a ball moved 12.6 along z shows "13 M".
-        scoreText.text = scoreBoard.z.ToString("0") + " M";
+        scoreText.text = distance.z.ToString("0") + " M";
         // Stored in a static so the game over scene can display it after this object is destroyed.
         final = scoreText.text;
         
