@@ -90,7 +90,7 @@ public class JobTests
             Input.Held.Add(key.ToString());
         ball.SendMessage("Start");
         ball.SendMessage("FixedUpdate");
-        Assert.Equal(new Vector3(side * 500 * 0.02f, 0, 2000 * 0.02f), body.velocity);
+        Assert.Equal(new Vector3(side * 500 * Time.deltaTime, 0, 2000 * Time.deltaTime), body.velocity);
     }
 
     [Fact]
